@@ -1,4 +1,3 @@
-using MSGreen_function;
 using System;
 using System.Windows.Forms;
 

@@ -2119,7 +2119,7 @@ namespace Cal9
 
 		private void mnuAbout_Click(object sender, System.EventArgs e)
 		{
-			FormAbout f = new FormAbout();
+			FormIntro f = new FormIntro();
 			f.ShowDialog();
 		}
 
