@@ -520,6 +520,9 @@ namespace calculation
                         break;
                     case "div1x":
                         result.real_val = 1 / Curr.real_val;
+                        result.setdisp_fr_real();
+                        result.cutlength(ref result.disp_val);
+                        result.setreal_fr_disp();
                         break;
                     case "backsp":
                         Disp.disp_val = Disp.disp_val;
