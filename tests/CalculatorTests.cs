@@ -131,7 +131,9 @@ namespace Cal9.Tests
 				Background = panel.ContainerImage.Image.Size;
 				Faceless = panel.Controls.OfType<PictureBox>().Where(b => b.Image == null).Select(b => b.Name).ToArray();
 				Point before = calculator.Location;
+				Cursor.Position = new Point(before.X + 100, before.Y + 100);
 				Ui.Raise(panel, "OnMouseDown", Ui.Mouse(100, 100));
+				Cursor.Position = new Point(before.X + 130, before.Y + 110);
 				Ui.Raise(panel, "OnMouseMove", Ui.Mouse(130, 110));
 				Ui.Raise(panel, "OnMouseUp", Ui.Mouse(130, 110));
 				Dragged = new Point(calculator.Left - before.X, calculator.Top - before.Y);

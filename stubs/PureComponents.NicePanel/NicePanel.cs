@@ -80,7 +80,7 @@ namespace PureComponents.NicePanel
 	public class NicePanel : Panel
 	{
 		private bool dragging;
-		private Point dragStart;
+		private Point dragOffset;
 
 		public NicePanel()
 		{
@@ -192,17 +192,17 @@ namespace PureComponents.NicePanel
 		{
 			base.OnMouseDown(e);
 			this.dragging = e.Button == MouseButtons.Left && !this.CloseBox.Contains(e.Location) && !this.MinimizeBox.Contains(e.Location);
-			this.dragStart = e.Location;
+			Form form = this.FindForm();
+			this.dragOffset = new Point(Control.MousePosition.X - form.Left, Control.MousePosition.Y - form.Top);
 		}
 
 		protected override void OnMouseMove(MouseEventArgs e)
 		{
 			base.OnMouseMove(e);
+			// From the pointer's place on the screen: under X a move is done later, and the event's place
+			// in the panel may still be from before it.
 			if (this.dragging)
-			{
-				Form form = this.FindForm();
-				form.Location = new Point(form.Left + e.X - this.dragStart.X, form.Top + e.Y - this.dragStart.Y);
-			}
+				this.FindForm().Location = new Point(Control.MousePosition.X - this.dragOffset.X, Control.MousePosition.Y - this.dragOffset.Y);
 		}
 
 		protected override void OnMouseUp(MouseEventArgs e)
