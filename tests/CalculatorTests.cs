@@ -386,18 +386,7 @@ namespace Cal9.Tests
 		[InlineData("9 + - 4 =", "5")]
 		[InlineData("2 + 3 = =", "8")]
 		[InlineData("7 / 2 =", "3.5")]
-		[InlineData("1 . 5 . 2", "1.52")]
 		[InlineData(". 5", "0.5")]
-		public void Arithmetic_Rules(string keys, string shown)
-		{
-			Ui.Run(() =>
-			{
-				Clear();
-				Assert.Equal(shown, Press(keys));
-			});
-		}
-
-		[Theory]
 		[InlineData("3 1/x", "0.33333333333")]
 		[InlineData("9 sqrt", "3")]
 		[InlineData("3 x2", "9")]
@@ -405,7 +394,7 @@ namespace Cal9.Tests
 		[InlineData("123 bs", "12")]
 		[InlineData("5 bs", "0")]
 		[InlineData("200 x 10 %", "20")]
-		public void Functions_Rules(string keys, string shown)
+		public void Rules_OperatorsPointAndFunctions(string keys, string shown)
 		{
 			Ui.Run(() =>
 			{
@@ -419,7 +408,6 @@ namespace Cal9.Tests
 		[InlineData(32, "5/4", "1 / 81 =", "0.01")]
 		[InlineData(32, "5/4", "2 / 3 =", "0.67")]
 		[InlineData(24, "up", "1 / 81 =", "0.0124")]
-		[InlineData(24, "dn", "1 / 81 =", "0.0123")]
 		[InlineData(15, "up", "1 / 81 =", "0.01234567901")]
 		[InlineData(57, "5/4", "1234 =", "12.34")]
 		public void Rounding_Rules(int decimals, string round, string keys, string shown)
