@@ -410,6 +410,7 @@ namespace Cal9.Tests
 		[InlineData(24, "up", "1 / 81 =", "0.0124")]
 		[InlineData(15, "up", "1 / 81 =", "0.01234567901")]
 		[InlineData(57, "5/4", "1234 =", "12.34")]
+		[InlineData(48, "up", "21 / 10 =", "3.")]
 		public void Rounding_Rules(int decimals, string round, string keys, string shown)
 		{
 			Ui.Run(() =>

@@ -119,6 +119,7 @@ namespace calculation
             switch (decimal_pnt)
             {
                 case 0:
+                    tmp_double = tmp_double + 1;
                     break;
                 case 1:
                     tmp_double = tmp_double + 0.1;
