@@ -271,6 +271,8 @@ namespace Cal9.Tests
 			{
 				Clear();
 				Assert.Equal("38", Press("12 + 7 x 2 ="));
+				Press("c 5 +/- / 0 =");
+				Assert.True(Glyph(Lcd(), "de", Column(11), 10));
 			});
 		}
 
@@ -394,6 +396,8 @@ namespace Cal9.Tests
 		[InlineData("123 bs", "12")]
 		[InlineData("5 bs", "0")]
 		[InlineData("200 x 10 %", "20")]
+		[InlineData("1 / 100000 =", "0.00001")]
+		[InlineData("0 1/x 5", "0")]
 		public void Rules_OperatorsPointAndFunctions(string keys, string shown)
 		{
 			Ui.Run(() =>
@@ -411,6 +415,7 @@ namespace Cal9.Tests
 		[InlineData(15, "up", "1 / 81 =", "0.01234567901")]
 		[InlineData(57, "5/4", "1234 =", "12.34")]
 		[InlineData(48, "up", "21 / 10 =", "3.")]
+		[InlineData(40, "5/4", "246 +/- / 100 =", "-2.5")]
 		public void Rounding_Rules(int decimals, string round, string keys, string shown)
 		{
 			Ui.Run(() =>

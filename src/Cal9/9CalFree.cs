@@ -164,6 +164,7 @@ namespace Cal9
 
             FormIntro fintro = new FormIntro();
             fintro.ShowDialog();
+            fintro.Dispose();
             S.ShowDialog();
         }
     }

@@ -19,7 +19,7 @@ namespace calculation
         public void setdisp_fr_real()
         {
             cal_val = real_val;
-            disp_val = Convert.ToString(real_val);
+            disp_val = real_val.ToString("0.####################");
         }
         public void setdisp_fr_cal()
         {
@@ -53,6 +53,7 @@ namespace calculation
             {
                 real_val = 0.0d;
                 cal_val = 0.0d;
+                disp_val = "0";
             }
         }
         public void rearrange()
@@ -88,7 +89,7 @@ namespace calculation
                                 case enum_round_type.no:
                                     break;
                                 case enum_round_type.up:
-                                    if (tmp_str[i + decimal_pnt + 1] > Convert.ToChar("0"))
+                                    if (tmp_str.Substring(i + decimal_pnt + 1).Trim('0') != "")
                                     {
                                         add = "add up";
                                         cal_val = add_up(cal_val, decimal_pnt);
@@ -109,13 +110,13 @@ namespace calculation
                             tmp_str = tmp_str.Substring(0, i + decimal_pnt + 1);
                         };
                     }
-            setdisp_fr_cal();
             cal_val = Convert.ToDouble(tmp_str);
+            setdisp_fr_cal();
             real_val = cal_val;
         }
         private double add_up(double cal_val, int decimal_pnt)
         {
-            double tmp_double = cal_val;
+            double tmp_double = Math.Abs(cal_val);
             switch (decimal_pnt)
             {
                 case 0:
@@ -131,11 +132,11 @@ namespace calculation
                     tmp_double = tmp_double + 0.0001;
                     break;
             };
-            return tmp_double;
+            return (cal_val < 0) ? -tmp_double : tmp_double;
         }
         private void disp_from(double tmp_val)
         {
-            disp_val = Convert.ToString(tmp_val);
+            disp_val = tmp_val.ToString("0.####################");
         }
         public void cutlength(ref string tmp_str)
         {
@@ -183,7 +184,7 @@ namespace calculation
                                 case enum_round_type.no:
                                     break;
                                 case enum_round_type.up:
-                                    if (tmp_str[k + calculate.constants.decimal_pnt + 1] > Convert.ToChar("0"))
+                                    if (tmp_str.Substring(k + calculate.constants.decimal_pnt + 1).Trim('0') != "")
                                         cal_val = add_up(cal_val, calculate.constants.decimal_pnt);
                                     break;
                                 case enum_round_type.five_four:
@@ -193,7 +194,7 @@ namespace calculation
                                 case enum_round_type.down:
                                     break;
                             };
-                            tmp_str = cal_val.ToString();
+                            tmp_str = cal_val.ToString("0.####################");
                             tmp_str = tmp_str.Substring(0, k + calculate.constants.decimal_pnt + 1);
                         }
                         else

@@ -20,8 +20,10 @@ namespace displayer
             int intfi = (int)fi;
             byte[] filebytes=new byte[intfi];
             filentm.Read(filebytes, 0, intfi);
+            filentm.Close();
             System.IO.MemoryStream fileMS=new System.IO.MemoryStream();
             fileMS.Write(filebytes, 0, intfi);
+            fileMS.Position = 0;
     
             return fileMS;
 

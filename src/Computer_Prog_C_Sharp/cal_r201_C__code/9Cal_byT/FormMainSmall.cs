@@ -1875,6 +1875,7 @@ namespace Cal9
 			string filename = "digit/d" + d_number + ".gif";
 			theimage = Image.FromFile(filename);
 			g.DrawImage (theimage, disp_pos.stX+(position*(disp_pos.stWidth+disp_pos.stBreak)), disp_pos.stY, disp_pos.stWidth, disp_pos.stHeight);
+			theimage.Dispose ();
 		}
 
 		private void disp_infinity(ref Graphics g, int position)
@@ -1882,6 +1883,7 @@ namespace Cal9
 			string filename = "digit/de.gif";
 			theimage = Image.FromFile(filename);
 			g.DrawImage (theimage, disp_pos.stX+(position*(disp_pos.stWidth+disp_pos.stBreak)), disp_pos.stY, disp_pos.stWidth, disp_pos.stHeight);
+			theimage.Dispose ();
 		}
 
 		private void disp_m(ref Graphics g)
@@ -1889,6 +1891,7 @@ namespace Cal9
 			string filename = "digit/m.gif";
 			theimage = Image.FromFile(filename);
 			g.DrawImage (theimage, disp_pos.stX-disp_pos.stMwidth, disp_pos.stY, disp_pos.stMwidth, disp_pos.stMheight);
+			theimage.Dispose ();
 		}
 
 		private void disp_point (ref Graphics g, string d_point, int position)
@@ -1898,18 +1901,21 @@ namespace Cal9
 				string filename = "digit/ddot.gif";
 				theimage = Image.FromFile(filename);
 				g.DrawImage (theimage, disp_pos.stX+(position*(disp_pos.stWidth+disp_pos.stBreak))+disp_pos.stWidth, disp_pos.stY, disp_pos.stBreak, disp_pos.stHeight);
+				theimage.Dispose ();
 			}
 			else if (d_point == "-" )
 				{
 					string filename = "digit/dminus.gif";
 					theimage = Image.FromFile(filename);
 					g.DrawImage (theimage, disp_pos.stX+(position*(disp_pos.stWidth+disp_pos.stBreak)), disp_pos.stY, disp_pos.stWidth, disp_pos.stHeight);
+					theimage.Dispose ();
 				}
 			else if (d_point == ",")
 				{
 					string filename = "digit/dh.gif";
 					theimage = Image.FromFile(filename);
 					g.DrawImage (theimage, disp_pos.stX+(position*(disp_pos.stWidth+disp_pos.stBreak))+disp_pos.stWidth, disp_pos.stY, disp_pos.stBreak, disp_pos.stHeight);
+					theimage.Dispose ();
 				}		
 		}
 
@@ -1918,9 +1924,11 @@ namespace Cal9
 			int i;
 			theimage = Image.FromFile("digit/bg.jpg");
 			g.DrawImage (theimage, 0, 0, 229, 49);
+			theimage.Dispose ();
 			theimage = Image.FromFile("digit/dbg.gif");
 			for (i=0 ; i < 12 ; i++)
 				g.DrawImage (theimage, disp_pos.stX+(i*(disp_pos.stWidth+disp_pos.stBreak)), disp_pos.stY, disp_pos.stWidth, disp_pos.stHeight);
+			theimage.Dispose ();
 		}
 
 		private void set_disp_pos()
@@ -1961,7 +1969,7 @@ namespace Cal9
 			int point_rechts = -1;
 			int tcount = 0;
 
-			if ( s == "Infinity" || s == "NaN")
+			if ( s == "Infinity" || s == "-Infinity" || s == "NaN")
 				disp_infinity (ref buffg_dp, 11);
 			else
 			{
@@ -1984,6 +1992,7 @@ namespace Cal9
 				{
 					string filename = "digit/d" + s[i-1] + ".gif";
 					theimage = Image.FromFile(filename);
+					theimage.Dispose ();
 					disp_number (ref buffg_dp, s[i-1], 11-s.Length+i);
 				}
 			
@@ -2019,6 +2028,7 @@ namespace Cal9
 
 			g_dp.DrawImage (buffbmp_dp, 0, 0, 229, 49);
 			buffg_dp.Dispose ();
+			buffbmp_dp.Dispose ();
 
 			main.cal.redraw_disp_panel = false;
 		}
@@ -2042,7 +2052,7 @@ namespace Cal9
 					int point_rechts = -1;
 					int tcount = 0;
 
-					if ( s == "Infinity" || s == "NaN")
+					if ( s == "Infinity" || s == "-Infinity" || s == "NaN")
 						disp_infinity (ref buffg_dp, 11);
 					else
 					{
@@ -2066,11 +2076,17 @@ namespace Cal9
 						{
 							string filename = "digit/d" + s[i-1] + ".gif";
 							theimage = Image.FromFile(filename);
+							theimage.Dispose ();
 							disp_number (ref buffg_dp, s[i-1], 11-s.Length+i);
 						}
 			
 						if (point_link != -1)
-							disp_point (ref buffg_dp, ".", 11-s.Length+point_link);
+						{
+							if (point_rechts == -1)
+								disp_point (ref buffg_dp, ".", 11-s.Length+point_link);
+							else 
+								disp_point (ref buffg_dp, ".", 11-s.Length+point_link-1);
+						}
 				  
 						if (point_rechts != -1)
 							disp_point (ref buffg_dp, "-", 11-s.Length);
@@ -2078,7 +2094,11 @@ namespace Cal9
 						if (point_link == -1)
 							tcount = 0;
 						else
+						{
 							tcount = s.Length-point_link;
+							if (point_rechts != -1)
+								tcount++;
+						}
 			
 						len = s.Length-tcount;
 						for (int i=1; i < len; i++)
@@ -2097,9 +2117,12 @@ namespace Cal9
 				}
 				else 
 				{
+					buffg_dp.Dispose ();
 					buffg_dp = g_dp;
 					g_dp = buffg_dp;
 				}
+			buffbmp_dp.Dispose ();
+			g_dp.Dispose ();
 		}
 
 		#endregion
@@ -2121,6 +2144,7 @@ namespace Cal9
 		{
 			FormIntro f = new FormIntro();
 			f.ShowDialog();
+			f.Dispose();
 		}
 
 		private void mnuExit_Click(object sender, System.EventArgs e)
@@ -2202,6 +2226,7 @@ namespace Cal9
 				case System.Windows.Forms.Keys.D0:
 					this.B0.Image = Image.FromStream(this.B0_p,false);
 					this.press("0");
+					this.B0.Image = Image.FromStream(this.B0_n,false);
 					break;
 				case System.Windows.Forms.Keys.Add:
 					this.Bplus_Click(sender, e);
@@ -2286,7 +2311,7 @@ namespace Cal9
 				   break;
 			}
             paper_tape.AppendText(Environment.NewLine + str);
-			paper_tape.SelectionStart = txlen; //upto last size.
+			paper_tape.SelectionStart = paper_tape.Text.Length - str.Length; //start of the entry.
 			paper_tape.SelectionLength = str.Length; //upto length.
 			switch(type)
 			{
