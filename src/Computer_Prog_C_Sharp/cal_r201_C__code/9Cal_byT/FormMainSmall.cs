@@ -2311,7 +2311,7 @@ namespace Cal9
 				   break;
 			}
             paper_tape.AppendText(Environment.NewLine + str);
-			paper_tape.SelectionStart = paper_tape.Text.Length - str.Length; //start of the entry.
+			paper_tape.SelectionStart = txlen + 1; //after the new line.
 			paper_tape.SelectionLength = str.Length; //upto length.
 			switch(type)
 			{
