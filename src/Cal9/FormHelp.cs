@@ -62,7 +62,7 @@ namespace Cal9
 			panelStyle1.ContainerStyle = containerStyle1;
 			panelHeaderStyle1.BackColor = System.Drawing.Color.Silver;
 			panelHeaderStyle1.ButtonColor = System.Drawing.Color.Gainsboro;
-			panelHeaderStyle1.FadeColor = System.Drawing.Color.FromArgb(((System.Int32) (51)), ((System.Int32) (51)), ((System.Int32) (51)));
+			panelHeaderStyle1.FadeColor = System.Drawing.Color.FromArgb(51, 51, 51);
 			panelHeaderStyle1.FillStyle = PureComponents.NicePanel.FillStyle.Diagonal;
 			panelHeaderStyle1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold);
 			panelHeaderStyle1.ForeColor = System.Drawing.Color.WhiteSmoke;

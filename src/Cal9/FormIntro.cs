@@ -102,42 +102,42 @@ namespace Cal9
       style1.BackColor = System.Drawing.Color.Gainsboro;
       style1.BaseColor = System.Drawing.Color.Gainsboro;
       style1.BorderColor = System.Drawing.Color.Gray;
-      style1.BorderStyle = ((PureComponents.NicePanel.BorderStyle) (2));
-      style1.CaptionAlign = ((PureComponents.NicePanel.CaptionAlign) (0));
+      style1.BorderStyle = PureComponents.NicePanel.BorderStyle.ThreeD;
+      style1.CaptionAlign = PureComponents.NicePanel.CaptionAlign.Left;
       style1.FadeColor = System.Drawing.Color.Gainsboro;
-      style1.FillStyle = ((PureComponents.NicePanel.FillStyle) (0));
+      style1.FillStyle = PureComponents.NicePanel.FillStyle.Solid;
       style1.FlashItemBackColor = System.Drawing.Color.Red;
-      style1.FocusItemBackColor = System.Drawing.Color.FromArgb(((System.Int32) (255)), ((System.Int32) (255)), ((System.Int32) (128)));
+      style1.FocusItemBackColor = System.Drawing.Color.FromArgb(255, 255, 128);
       style1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte) (222)));
       style1.ForeColor = System.Drawing.Color.Black;
-      style1.Shape = ((PureComponents.NicePanel.Shape) (1));
+      style1.Shape = PureComponents.NicePanel.Shape.Rectangle;
       style.ContainerStyle = style1;
 
       style2.BackColor = System.Drawing.Color.Gray;
-      style2.ButtonColor = System.Drawing.Color.FromArgb(((System.Int32) (172)), ((System.Int32) (191)), ((System.Int32) (227)));
+      style2.ButtonColor = System.Drawing.Color.FromArgb(172, 191, 227);
       style2.FadeColor = System.Drawing.Color.LightGray;
-      style2.FillStyle = ((PureComponents.NicePanel.FillStyle) (0));
-      style2.FlashBackColor = System.Drawing.Color.FromArgb(((System.Int32) (243)), ((System.Int32) (122)), ((System.Int32) (1)));
-      style2.FlashFadeColor = System.Drawing.Color.FromArgb(((System.Int32) (255)), ((System.Int32) (215)), ((System.Int32) (159)));
+      style2.FillStyle = PureComponents.NicePanel.FillStyle.Solid;
+      style2.FlashBackColor = System.Drawing.Color.FromArgb(243, 122, 1);
+      style2.FlashFadeColor = System.Drawing.Color.FromArgb(255, 215, 159);
       style2.FlashForeColor = System.Drawing.Color.White;
       style2.ForeColor = System.Drawing.Color.Gainsboro;
 
       style2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold);
-      style2.Size = ((PureComponents.NicePanel.PanelHeaderSize) (16));
+      style2.Size = PureComponents.NicePanel.PanelHeaderSize.Small;
       style.FooterStyle = style2;
 
 
       style3.BackColor = System.Drawing.Color.Silver;
       style3.ButtonColor = System.Drawing.Color.Gainsboro;
 	  
-      style3.FadeColor = System.Drawing.Color.FromArgb(((System.Int32) (51)), ((System.Int32) (51)), ((System.Int32) (51)));
-      style3.FillStyle = ((PureComponents.NicePanel.FillStyle) (1));
-      style3.FlashBackColor = System.Drawing.Color.FromArgb(((System.Int32) (243)), ((System.Int32) (122)), ((System.Int32) (1)));
-      style3.FlashFadeColor = System.Drawing.Color.FromArgb(((System.Int32) (255)), ((System.Int32) (215)), ((System.Int32) (159)));
+      style3.FadeColor = System.Drawing.Color.FromArgb(51, 51, 51);
+      style3.FillStyle = PureComponents.NicePanel.FillStyle.Diagonal;
+      style3.FlashBackColor = System.Drawing.Color.FromArgb(243, 122, 1);
+      style3.FlashFadeColor = System.Drawing.Color.FromArgb(255, 215, 159);
       style3.FlashForeColor = System.Drawing.Color.White;
 	  style3.Font = new System.Drawing.Font("Microsoft Sans Serif", 10, System.Drawing.FontStyle.Bold);
       style3.ForeColor = System.Drawing.Color.WhiteSmoke;
-      style3.Size = ((PureComponents.NicePanel.PanelHeaderSize) (24));
+      style3.Size = PureComponents.NicePanel.PanelHeaderSize.Normal;
       style.HeaderStyle = style3;
       this.nicePanel1.Style = style;
       this.nicePanel1.TabIndex = 13;
