@@ -177,7 +177,7 @@ namespace Cal9
 												  "louder than words.",
 												  "short of danger.",
 												  "come from the biggest challenges."};
-		public int xi = 0;
+		public int paint_count = 0;
 	    private System.Windows.Forms.RichTextBox paper_tape;
 		private System.Drawing.Color ppt_color_normal = System.Drawing.Color.Blue;
 		private System.Drawing.Color ppt_color_minus = System.Drawing.Color.Red;
@@ -1965,8 +1965,8 @@ namespace Cal9
 
 			string s = main.cal.Disp.disp_val;
 
-			int point_link = -1;
-			int point_rechts = -1;
+			int point_pos = -1;
+			int minus_pos = -1;
 			int tcount = 0;
 
 			if ( s == "Infinity" || s == "-Infinity" || s == "NaN")
@@ -1979,13 +1979,13 @@ namespace Cal9
 				if (p != -1)
 				{
 					s = s.Remove(p, 1);
-					point_link = p;
+					point_pos = p;
 				}
 				p = s.IndexOf("-",0);
 				if (p != -1)
 				{
 					s = s.Remove(p, 1);
-					point_rechts = p;
+					minus_pos = p;
 				}
 		
 				for (int i=s.Length; i > 0; i--)
@@ -1996,23 +1996,23 @@ namespace Cal9
 					disp_number (ref buffg_dp, s[i-1], 11-s.Length+i);
 				}
 			
-				if (point_link != -1)
+				if (point_pos != -1)
 				{
-					if (point_rechts == -1)
-						disp_point (ref buffg_dp, ".", 11-s.Length+point_link);
+					if (minus_pos == -1)
+						disp_point (ref buffg_dp, ".", 11-s.Length+point_pos);
 					else 
-						disp_point (ref buffg_dp, ".", 11-s.Length+point_link-1);
+						disp_point (ref buffg_dp, ".", 11-s.Length+point_pos-1);
 				}
 
-				if (point_rechts != -1)
+				if (minus_pos != -1)
 					disp_point (ref buffg_dp, "-", 11-s.Length);
 
-				if (point_link == -1)
+				if (point_pos == -1)
 					tcount = 0;
 				else
 				{
-					tcount = s.Length-point_link;
-					if (point_rechts != -1)
+					tcount = s.Length-point_pos;
+					if (minus_pos != -1)
 						tcount++;
 				}
 			
@@ -2024,7 +2024,7 @@ namespace Cal9
 					disp_m(ref buffg_dp);
 			}
 
-			xi++;
+			paint_count++;
 
 			g_dp.DrawImage (buffbmp_dp, 0, 0, 229, 49);
 			buffg_dp.Dispose ();
@@ -2048,8 +2048,8 @@ namespace Cal9
 
 					string s = main.cal.Disp.disp_val;
 
-					int point_link = -1;
-					int point_rechts = -1;
+					int point_pos = -1;
+					int minus_pos = -1;
 					int tcount = 0;
 
 					if ( s == "Infinity" || s == "-Infinity" || s == "NaN")
@@ -2063,13 +2063,13 @@ namespace Cal9
 						if (p != -1)
 						{
 							s = s.Remove(p, 1);
-							point_link = p;
+							point_pos = p;
 						}
 						p = s.IndexOf("-",0);
 						if (p != -1)
 						{
 							s = s.Remove(p, 1);
-							point_rechts = p;
+							minus_pos = p;
 						}
 		
 						for (int i=s.Length; i > 0; i--)
@@ -2080,23 +2080,23 @@ namespace Cal9
 							disp_number (ref buffg_dp, s[i-1], 11-s.Length+i);
 						}
 			
-						if (point_link != -1)
+						if (point_pos != -1)
 						{
-							if (point_rechts == -1)
-								disp_point (ref buffg_dp, ".", 11-s.Length+point_link);
+							if (minus_pos == -1)
+								disp_point (ref buffg_dp, ".", 11-s.Length+point_pos);
 							else 
-								disp_point (ref buffg_dp, ".", 11-s.Length+point_link-1);
+								disp_point (ref buffg_dp, ".", 11-s.Length+point_pos-1);
 						}
 				  
-						if (point_rechts != -1)
+						if (minus_pos != -1)
 							disp_point (ref buffg_dp, "-", 11-s.Length);
 
-						if (point_link == -1)
+						if (point_pos == -1)
 							tcount = 0;
 						else
 						{
-							tcount = s.Length-point_link;
-							if (point_rechts != -1)
+							tcount = s.Length-point_pos;
+							if (minus_pos != -1)
 								tcount++;
 						}
 			
@@ -2108,7 +2108,7 @@ namespace Cal9
 							disp_m(ref buffg_dp);
 					}
 
-					xi++;
+					paint_count++;
 
 					g_dp.DrawImage (buffbmp_dp, 0, 0, 229, 49);
 					buffg_dp.Dispose ();
