@@ -15,14 +15,13 @@ namespace displayer
         public System.IO.MemoryStream read_zip(string zipname,string filename)
         {
             filename = @"skin\" + filename;
-            System.IO.FileStream filentm = System.IO.File.OpenRead(filename);
-            long fi = filentm.Length;
-            int intfi = (int)fi;
-            byte[] filebytes=new byte[intfi];
-            filentm.Read(filebytes, 0, intfi);
-            filentm.Close();
+            System.IO.FileStream fileFS = System.IO.File.OpenRead(filename);
+            int filelength = (int)fileFS.Length;
+            byte[] filebytes=new byte[filelength];
+            fileFS.Read(filebytes, 0, filelength);
+            fileFS.Close();
             System.IO.MemoryStream fileMS=new System.IO.MemoryStream();
-            fileMS.Write(filebytes, 0, intfi);
+            fileMS.Write(filebytes, 0, filelength);
             fileMS.Position = 0;
     
             return fileMS;
